@@ -304,7 +304,7 @@ public class GameManager : MonoBehaviour
 
         // For example, set_time 230 gives floorm 3 and floors 50, shown as "03:50". The leading
         // "0" assumes fewer than ten minutes.
-        timer_Text.GetComponent<Text>().text = "0" + floorm + ":" + Mathf.RoundToInt(floors).ToString("D2");
+        timer_Text.GetComponent<Text>().text = "0" + floorm + ":" + Mathf.FloorToInt(floors).ToString("D2");
         // Once timeScale is 0 the timer stops falling, so this branch keeps re-showing the same
         // panel until ExtraTime or a restart.
         if (set_time <= 0)

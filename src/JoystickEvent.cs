@@ -1,0 +1,3 @@
+// The walking character's controls: GameManager reads the anim that AnimationBinder binds.
+public class JoystickEvent : AnimationBinder {
+}
