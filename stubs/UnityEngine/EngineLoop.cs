@@ -77,7 +77,7 @@ namespace UnityEngine
 
         static bool IsLive(MonoBehaviour behaviour)
         {
-            return behaviour.enabled && !behaviour.destroyed && behaviour.gameObject.activeInHierarchy;
+            return behaviour.enabled && behaviour.gameObject.activeInHierarchy;
         }
 
         // Found by name, private ones too and on base classes.
