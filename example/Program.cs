@@ -78,7 +78,7 @@ public static class Program
     {
         string status = "scene " + Application.loadedLevelName;
         GameManager game = Game();
-        if (game == null) return status;
+        if (game == null) return status + " | timeScale " + Time.timeScale;
         status += " | Level " + game.Level;
         if (game.timer_Text.enabled) status += " | timer " + game.timer_Text.text;
         if (game.instructionPopUp.activeSelf) status += " | \"" + game.inst_Text.text + "\"";

@@ -309,6 +309,7 @@ public class GameManager : MonoBehaviour
         // panel until ExtraTime or a restart.
         if (set_time <= 0)
         {
+            timer_Text.GetComponent<Text>().text = "00:00";
             game_fail.SetActive(true);
 
             Time.timeScale = 0;
@@ -643,6 +644,7 @@ public class GameManager : MonoBehaviour
         {
             Admob.Instance().showInterstitial();
         }
+        Time.timeScale = 1;
         Application.LoadLevel("MainMenu");
     }
     public void HomeSuccess()
@@ -663,6 +665,7 @@ public class GameManager : MonoBehaviour
         PlayerPrefs.SetInt("TotalScore", Score);
         // The scene change only happens after this method returns, so the progress update below
         // still runs.
+        Time.timeScale = 1;
         Application.LoadLevel("MainMenu");
         if (Level < 9)
         {

@@ -49,14 +49,16 @@ public class MenuJobTests : JobTest
     public void HomeKeepsProgressAndHomeSuccessAdvancesIt()
     {
         Play(3, score: 200);
-        Run("Home", "0.02");
+        Run("2", "StartOk", "PauseMenue", "Home", "0.02");
         Assert.Equal("MainMenu", Application.loadedLevelName);
         Assert.Null(Program.Game());
         Assert.Equal(3, PlayerPrefs.GetInt("Quest"));
+        Assert.Equal(1, Time.timeScale);
 
         Play(3, score: 200);
-        Run("HomeSuccess", "0.02");
+        Run("2", "StartOk", "Success", "6.1", "HomeSuccess", "0.02");
         Assert.Equal("MainMenu", Application.loadedLevelName);
+        Assert.Equal(1, Time.timeScale);
         Assert.Equal(700, PlayerPrefs.GetInt("TotalScore"));
         Assert.Equal(4, PlayerPrefs.GetInt("Quest"));
     }
