@@ -295,21 +295,17 @@ public class GameManager : MonoBehaviour
         set_time -= Time.deltaTime;
 
 
-        float m = set_time / 60;
-        float s = set_time % 60;
-
-
         float floorm = Mathf.Floor(set_time / 60F);//minutes
         float floors = set_time % 60;//seconds
 
         // For example, set_time 230 gives floorm 3 and floors 50, shown as "03:50". The leading
         // "0" assumes fewer than ten minutes.
-        timer_Text.GetComponent<Text>().text = "0" + floorm + ":" + Mathf.FloorToInt(floors).ToString("D2");
+        timer_Text.text = "0" + floorm + ":" + Mathf.FloorToInt(floors).ToString("D2");
         // Once timeScale is 0 the timer stops falling, so this branch keeps re-showing the same
         // panel until ExtraTime or a restart.
         if (set_time <= 0)
         {
-            timer_Text.GetComponent<Text>().text = "00:00";
+            timer_Text.text = "00:00";
             game_fail.SetActive(true);
 
             Time.timeScale = 0;
@@ -397,7 +393,7 @@ public class GameManager : MonoBehaviour
         yield return new WaitForSeconds(1.0f);
         jostick.SetActive(true);
         anmation();
-        levels[Level].transform.transform.GetChild(0).transform.GetChild(0).gameObject.SetActive(true);
+        levels[Level].transform.GetChild(0).GetChild(0).gameObject.SetActive(true);
 
 
     }
@@ -564,8 +560,8 @@ public class GameManager : MonoBehaviour
 
         // View is parented to the car, so it follows the car from now on.
         View.transform.parent = Vehical[gameplay.count].transform;
-        View.transform.transform.position = Vehical[gameplay.count].transform.position;
-        View.transform.transform.rotation = Vehical[gameplay.count].transform.rotation;
+        View.transform.position = Vehical[gameplay.count].transform.position;
+        View.transform.rotation = Vehical[gameplay.count].transform.rotation;
 
 
 
@@ -1047,9 +1043,9 @@ public void carReset()
         yield return new WaitForSeconds(5);
         // Destroy only takes effect at the end of the frame, so GetChild(2) on the next line still
         // finds the third original child.
-        Destroy(levels[Level].transform.GetChild(0).transform.GetChild(0).gameObject);
-        Destroy(levels[Level].transform.GetChild(0).transform.GetChild(1).gameObject);
-        levels[Level].transform.GetChild(0).transform.GetChild(2).gameObject.SetActive(true);
+        Destroy(levels[Level].transform.GetChild(0).GetChild(0).gameObject);
+        Destroy(levels[Level].transform.GetChild(0).GetChild(1).gameObject);
+        levels[Level].transform.GetChild(0).GetChild(2).gameObject.SetActive(true);
 
 
        
@@ -1058,7 +1054,7 @@ public void carReset()
         yield return new WaitForSeconds(2);
         // After the yield the two destroyed children are gone and indices have shifted, so index 0
         // here is what was child 2 above.
-        levels[Level].transform.GetChild(0).transform.GetChild(0).GetComponent<splineMove>().enabled = true;
+        levels[Level].transform.GetChild(0).GetChild(0).GetComponent<splineMove>().enabled = true;
         yield return new WaitForSeconds(5);
         Destroy(levels[Level].transform.GetChild(0).gameObject);
         // Same frame as the Destroy above, so indices 1 and 3 still refer to the original children
