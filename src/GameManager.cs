@@ -295,12 +295,12 @@ public class GameManager : MonoBehaviour
         set_time -= Time.deltaTime;
 
 
-        float floorm = Mathf.Floor(set_time / 60F);//minutes
-        float floors = set_time % 60;//seconds
+        float minutes = Mathf.Floor(set_time / 60F);
+        float seconds = set_time % 60;
 
-        // For example, set_time 230 gives floorm 3 and floors 50, shown as "03:50". The leading
+        // For example, set_time 230 gives minutes 3 and seconds 50, shown as "03:50". The leading
         // "0" assumes fewer than ten minutes.
-        timer_Text.text = "0" + floorm + ":" + Mathf.FloorToInt(floors).ToString("D2");
+        timer_Text.text = "0" + minutes + ":" + Mathf.FloorToInt(seconds).ToString("D2");
         // Once timeScale is 0 the timer stops falling, so this branch keeps re-showing the same
         // panel until ExtraTime or a restart.
         if (set_time <= 0)
@@ -962,16 +962,16 @@ public class GameManager : MonoBehaviour
 
         imageFade.gameObject.SetActive(true);
         imageFade.enabled = true;
-        CanvasGroup Canvas = imageFade.GetComponent<CanvasGroup>();
+        CanvasGroup canvasGroup = imageFade.GetComponent<CanvasGroup>();
 
       
 
-        Canvas.alpha = 0;
+        canvasGroup.alpha = 0;
         // With alpha increasing by deltaTime * 4, the fade in takes about 0.25 s. ImageUnFade then
         // holds it for 1 s and fades out at the same rate.
-        while (Canvas.alpha < 1)
+        while (canvasGroup.alpha < 1)
         {
-            Canvas.alpha += Time.deltaTime * 4;
+            canvasGroup.alpha += Time.deltaTime * 4;
 
             yield return new WaitForSeconds(0.01f);
         }
@@ -984,12 +984,12 @@ public class GameManager : MonoBehaviour
         yield return new WaitForSeconds(1.0f);
 
 
-        CanvasGroup Canvas = imageFade.GetComponent<CanvasGroup>();
-        Canvas.alpha = 1;
-        print(Canvas.alpha);
-        while (Canvas.alpha > 0)
+        CanvasGroup canvasGroup = imageFade.GetComponent<CanvasGroup>();
+        canvasGroup.alpha = 1;
+        print(canvasGroup.alpha);
+        while (canvasGroup.alpha > 0)
         {
-            Canvas.alpha -= Time.deltaTime * 4;
+            canvasGroup.alpha -= Time.deltaTime * 4;
 
             yield return new WaitForSeconds(0.01f);
         }
