@@ -2,7 +2,7 @@ using SWS;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 9: a level from start to win.
+// A level from start to win.
 public class GameJobTests : JobTest
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 10 to 18: loading, the menus and the buttons of the game screen.
+// Loading, the menus and the buttons of the game screen.
 public class MenuJobTests : JobTest
 {
     [Fact]
